@@ -139,6 +139,7 @@ namespace daltavik.Utility
         public static string CompanyName = "Evretix";
         public static string LinkID = "ds-sw-51_evretixnet";
         public static string RegistName = "SWF Video Converter";
+        public static string SoftName = "SWF Video Converter";
         public static string ProductID = "51";
         public static string ProdectName = "SWF Video Converter";
         public static string RegistCompany = "EvreTix"; 

@@ -1,0 +1,21 @@
+#!/usr/bin/env bash
+# bash run.sh test   builds everything (the three parts, stubs/ and tests/) and runs all tests
+# bash run.sh start  builds the program and starts it under the current DISPLAY
+set -euo pipefail
+cd "$(dirname "$0")"
+packages="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
+export MONO_IOMAP=all
+case "${1:-test}" in
+  test)
+    dotnet build tests/Tests.csproj -nologo -v q
+    mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+      tests/bin/Debug/net48/daltavik.Tests.dll -noshadow -parallel none -xml tests/bin/TestResults.xml
+    ;;
+  start)
+    dotnet build 002_daltavikclient/daltavikclient.csproj -nologo -v q
+    export PATH="$PWD/stubs:$PATH"
+    cd 002_daltavikclient/bin/Debug/net48
+    exec mono daltavikclient.exe
+    ;;
+  *) echo "usage: bash run.sh test|start" >&2; exit 2 ;;
+esac
