@@ -4,7 +4,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 packages="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
-export MONO_IOMAP=all
+# Mono: backslash paths as the code writes them; the default font the forms were laid out for
+export MONO_IOMAP=all FONTCONFIG_FILE="$PWD/002_daltavikclient/fonts.conf"
 case "${1:-test}" in
   test)
     dotnet build tests/Tests.csproj -nologo -v q

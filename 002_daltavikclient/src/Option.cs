@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing.Drawing2D;
 using ProFile.Controls;
+using Profile;
 using AxShockwaveFlashObjects;
 using daltavik.Utility;
 using daltavik.Controls;
@@ -78,12 +79,12 @@ namespace daltavik.client
                 string strFilePath = Application.StartupPath + "\\skins\\default\\ProfileIcons.xml";
                 string strImageIconPath = string.Empty;
                 //获取视频转换类型图标
-                dicImageIcon = ImageHelper.getImageScopeFromXML(strFilePath, ref strImageIconPath, "ProfileCategoryIcons");
+                dicImageIcon = ImageHelper.getImageScopeFromXML(strFilePath, out strImageIconPath, "ProfileCategoryIcons");
                 //获取视频转换图标
-                dicImageIconList = ImageHelper.getImageScopeFromXML(strFilePath, ref strImageIconPath, "ProfileListIcons");
+                dicImageIconList = ImageHelper.getImageScopeFromXML(strFilePath, out strImageIconPath, "ProfileListIcons");
                 // The sheet file name comes from the XML through strImageIconPath. Image.FromFile
                 // keeps the file locked for as long as BigImage lives.
-                BigImage = (Bitmap)Image.FromFile(Application.StartupPath + "\\Skins\\Default\\" + strImageIconPath);
+                BigImage = (Bitmap)Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "skins", "default", strImageIconPath));
             }
             catch (System.Exception  ex)
             {

@@ -159,11 +159,11 @@ namespace ProFile.Controls
                 MenuIconsList = Profile.ImageHelper.getImageScopeFromXML(xmlPath, out ImagePath, "ProfileMenuIcons");
                 // Image file names from the XML are resolved under the Skins folder beside the
                 // executable.
-                MenuIconsImage = (Bitmap)Bitmap.FromFile(System.Windows.Forms.Application.StartupPath + "\\" + "Skins" + "\\" + ImagePath);
+                MenuIconsImage = (Bitmap)Bitmap.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "skins", ImagePath));
                 ProfileIconsList = Profile.ImageHelper.getImageScopeFromXML(xmlPath, out ImagePath, "ProfileIcons");
-                ProfileIconsImage = (Bitmap)Bitmap.FromFile(System.Windows.Forms.Application.StartupPath + "\\" + "Skins" + "\\" + ImagePath);
+                ProfileIconsImage = (Bitmap)Bitmap.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "skins", ImagePath));
                 ProfileIconsExList = Profile.ImageHelper.getImageScopeFromXML(xmlPath, out ImagePath, "ProfileIconsEx");
-                ProfileIconsExImage = (Bitmap)Bitmap.FromFile(System.Windows.Forms.Application.StartupPath + "\\" + "Skins" + "\\" + ImagePath);
+                ProfileIconsExImage = (Bitmap)Bitmap.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "skins", ImagePath));
             }
             catch (Exception er)
             {
