@@ -51,6 +51,7 @@ namespace daltavik.client
 			this.Duration_Lable.Location = new System.Drawing.Point(22, 230);
 			this.Duration_Lable.Name = "Duration_Lable";
 			this.Duration_Lable.Size = new System.Drawing.Size(124, 12);
+			this.Duration_Lable.Visible = false;
 			this.Duration_Lable.TabIndex = 20;
 			this.Duration_Lable.Text = "Duration: 00:00:00";
 			// 
@@ -157,6 +158,7 @@ namespace daltavik.client
 			this.Finish_Btn.TabIndex = 49;
 			this.Finish_Btn.TabStop = false;
 			this.Finish_Btn.UpImage = null;
+			this.Finish_Btn.Visible = false;
 			this.Finish_Btn.Click += new System.EventHandler(this.Finish_Btn_Click);
 			// 
 			// Max_Btn
@@ -268,6 +270,7 @@ namespace daltavik.client
 			this.lblMsg.Size = new System.Drawing.Size(167, 12);
 			this.lblMsg.TabIndex = 61;
 			this.lblMsg.Text = "| Conversion in progress...";
+			this.lblMsg.Visible = false;
 			// 
 			// Converter
 			// 

@@ -76,9 +76,11 @@ namespace daltavik.client
 				this.Width = 548;
 				this.Height = 425;
 				Fun objFun = new Fun();
+				objFun.SetRangFrm(this);
 				ElementObject objElement = new ElementObject();
 				objElement.CurrLangStr = "en_us";
 				objElement.ActiveFrm = (Form)this;
+				objFun.ChangLang(this, "");
 				this.FlashPlayer_Panel.Visible = true;
 				this.FlashPlayer_Panel.Size = new Size(546, 307);
 				this.FlashPlayer_Panel.Anchor = ((AnchorStyles.Top | AnchorStyles.Bottom) 
@@ -660,7 +662,6 @@ namespace daltavik.client
 			g.DrawImage(bmpB, rectB, new Rectangle(0, 0, bmpB.Width, bmpB.Height), GraphicsUnit.Pixel);
 			gB.Dispose();
 			bmpB.Dispose();
-			g.Dispose();
 		}
 		
 		private void PlayBtn_Click(object sender, EventArgs e)

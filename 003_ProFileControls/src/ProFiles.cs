@@ -34,6 +34,7 @@ namespace ProFile.Controls
         {
             Padding = System.Windows.Forms.Padding.Empty;
             Margin = System.Windows.Forms.Padding.Empty;
+            Font = Control.DefaultFont;
             // The inner form is created here and never replaced by this class. The setter of
             // Profilesform therefore does not move the host or the click handler to a new form.
             this.Profilesform = new ProfilesForm(this);
@@ -60,6 +61,7 @@ namespace ProFile.Controls
 
             this._controlHost = new ToolStripControlHost(control, "popupControlHost");
             this._controlHost.AutoSize = false;
+            this._controlHost.ControlAlign = ContentAlignment.TopLeft;
             this._controlHost.Padding = System.Windows.Forms.Padding.Empty;
             this._controlHost.Margin = System.Windows.Forms.Padding.Empty;
             this.Size = new System.Drawing.Size(control.Size.Width + this.Padding.Horizontal, control.Size.Height + this.Padding.Vertical);
@@ -507,6 +509,7 @@ namespace ProFile.Controls
             _control = control; 
             Size size = control.Size;
             _ProfilesForm.OldSubTag = SubTag;
+            _controlHost.Size = _ProfilesForm.Size;
             Show(control, position);
             _ProfilesForm.Focus();
         }

@@ -858,7 +858,7 @@ namespace ProFile.Controls
             ISP.Parent.Focus();
             SubPan.ScrollControlIntoView(ISP);
             SubTip.Active = true;
-            SubTip.Show(ISP.ProfileIconR.Description, ISP, new Point(0, ISP.Height));
+            SubTip.SetToolTip(ISP, ISP.ProfileIconR.Description);
             if (ISP.SubState != SubState.PitchOn)
             {
                 ISP.SubState = SubState.MouOn;
