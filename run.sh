@@ -3,14 +3,12 @@
 # bash run.sh start  builds the program and starts it under the current DISPLAY
 set -euo pipefail
 cd "$(dirname "$0")"
-packages="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
 # Mono: backslash paths as the code writes them; the default font the forms were laid out for
 export MONO_IOMAP=all FONTCONFIG_FILE="$PWD/002_daltavikclient/fonts.conf"
 case "${1:-test}" in
   test)
     dotnet build tests/Tests.csproj -nologo -v q
-    mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-      tests/bin/Debug/net48/daltavik.Tests.dll -noshadow -parallel none -xml tests/bin/TestResults.xml
+    mono tests/bin/Debug/net48/xunit.console.exe tests/bin/Debug/net48/daltavik.Tests.dll -noshadow -parallel none -xml tests/bin/TestResults.xml
     ;;
   start)
     dotnet build 002_daltavikclient/daltavikclient.csproj -nologo -v q

@@ -62,11 +62,14 @@ static void settle(void)
     clock_gettime(CLOCK_MONOTONIC, &since);
 }
 
-static void slashes(char *s)
+/* A copy of a Windows path with '\\' read as '/'. */
+static const char *unix_path(const char *path, char *buf, size_t size)
 {
-    for (; *s; s++)
-        if (*s == '\\')
-            *s = '/';
+    size_t i;
+    for (i = 0; i + 1 < size && path[i]; i++)
+        buf[i] = path[i] == '\\' ? '/' : path[i];
+    buf[i] = 0;
+    return buf;
 }
 
 int SwfConvert(FLASHPLAYERPARAMS *params, SwfConvertOpts *o, void *hwnd)
@@ -76,11 +79,11 @@ int SwfConvert(FLASHPLAYERPARAMS *params, SwfConvertOpts *o, void *hwnd)
         fprintf(stderr, "XSwfPlayer: SwfConvert: bad options size\n");
         return 1;
     }
-    slashes(o->outfile);
-    slashes(params->swf_file);
+    char swf[260], out[260];
     fprintf(stderr, "XSwfPlayer: SwfConvert swf=%s unregistered=%d logo_deal=%d logo_alpha=%d\n",
-            params->swf_file, params->is_unregistered, params->logo_deal, params->logo_alpha);
-    fprintf(stderr, "XSwfPlayer: format=%s device=%d outfile=%s\n", o->format, o->device, o->outfile);
+            unix_path(params->swf_file, swf, sizeof swf), params->is_unregistered, params->logo_deal, params->logo_alpha);
+    fprintf(stderr, "XSwfPlayer: format=%s device=%d outfile=%s\n", o->format, o->device,
+            unix_path(o->outfile, out, sizeof out));
     fprintf(stderr, "XSwfPlayer: video_disable=%d vcodec=%s size=%dx%d aspect=%d:%d rate=%d/%d video_bitrate=%d\n",
             o->video_disable, o->vcodec, o->width, o->height, o->aspect_width, o->aspect_height,
             o->frame_den, o->frame_num, o->video_bitrate);
