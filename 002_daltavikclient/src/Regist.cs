@@ -100,39 +100,23 @@ namespace daltavik.client
             base.Close();
         }
 
-        private static Label NewLabel(string name, Rectangle bounds)
-        {
-            Label label = new Label();
-            label.Name = name;
-            label.Bounds = bounds;
-            label.BackColor = Color.Transparent;
-            return label;
-        }
 
-        private static ImageButton NewButton(string name, Rectangle bounds, EventHandler click)
-        {
-            ImageButton button = new ImageButton();
-            button.Name = name;
-            button.Bounds = bounds;
-            button.Click += click;
-            return button;
-        }
 
         private void InitializeComponent()
         {
-            this.Title_Label = NewLabel("Title_Label", new Rectangle(12, 12, 300, 18));
-            this.Message_Label = NewLabel("Message_Label", new Rectangle(24, 44, 370, 34));
-            this.UserName_Label = NewLabel("UserName_Label", new Rectangle(24, 92, 110, 18));
-            this.Code_Label = NewLabel("Code_Label", new Rectangle(24, 124, 110, 18));
+            this.Title_Label = Parts.Label("Title_Label", new Rectangle(12, 12, 300, 18));
+            this.Message_Label = Parts.Label("Message_Label", new Rectangle(24, 44, 370, 34));
+            this.UserName_Label = Parts.Label("UserName_Label", new Rectangle(24, 92, 110, 18));
+            this.Code_Label = Parts.Label("Code_Label", new Rectangle(24, 124, 110, 18));
             this.txtUserName = new TextBox();
             this.txtUserName.Name = "txtUserName";
             this.txtUserName.Bounds = new Rectangle(140, 89, 250, 21);
             this.txtCode = new TextBox();
             this.txtCode.Name = "txtCode";
             this.txtCode.Bounds = new Rectangle(140, 121, 250, 21);
-            this.Regist_Btn = NewButton("Regist_Btn", new Rectangle(200, 164, 90, 30), this.Regist_Btn_Click);
-            this.Try_Btn = NewButton("Try_Btn", new Rectangle(300, 164, 90, 30), this.Try_Btn_Click);
-            this.Exit_Btn = NewButton("Exit_Btn", new Rectangle(374, 8, 36, 22), this.Exit_Btn_Click);
+            this.Regist_Btn = Parts.Button("Regist_Btn", new Rectangle(200, 164, 90, 30), this.Regist_Btn_Click);
+            this.Try_Btn = Parts.Button("Try_Btn", new Rectangle(300, 164, 90, 30), this.Try_Btn_Click);
+            this.Exit_Btn = Parts.Button("Exit_Btn", new Rectangle(374, 8, 36, 22), this.Exit_Btn_Click);
             base.Controls.AddRange(new Control[] { this.Title_Label, this.Message_Label, this.UserName_Label, this.Code_Label,
                 this.txtUserName, this.txtCode, this.Regist_Btn, this.Try_Btn, this.Exit_Btn });
             base.ClientSize = new Size(420, 210);

@@ -222,14 +222,6 @@ namespace daltavik.client
             base.Dispose(disposing);
         }
 
-        private static ImageButton NewButton(string name, Rectangle bounds, EventHandler click)
-        {
-            ImageButton button = new ImageButton();
-            button.Name = name;
-            button.Bounds = bounds;
-            button.Click += click;
-            return button;
-        }
 
         private void InitializeComponent()
         {
@@ -237,26 +229,19 @@ namespace daltavik.client
             this.Scoll_timer = new Timer(this.components);
             this.Scoll_timer.Interval = 50;
             this.Scoll_timer.Tick += new EventHandler(this.Scoll_timer_Tick);
-            this.Title_Label = new Label();
-            this.Title_Label.Name = "Title_Label";
-            this.Title_Label.AutoSize = true;
-            this.Title_Label.BackColor = Color.Transparent;
-            this.Title_Label.Location = new Point(12, 12);
-            this.FlashName_Label = new Label();
-            this.FlashName_Label.Name = "FlashName_Label";
-            this.FlashName_Label.BackColor = Color.Transparent;
-            this.FlashName_Label.Bounds = new Rectangle(172, 377, 190, 16);
+            this.Title_Label = Parts.Label("Title_Label", new Rectangle(12, 12, 300, 18));
+            this.FlashName_Label = Parts.Label("FlashName_Label", new Rectangle(172, 377, 190, 16));
             this.flashPreview = new AxShockwaveFlash();
             this.flashPreview.Name = "flashPreview";
             this.flashPreview.Bounds = new Rectangle(10, 40, 540, 318);
-            this.Open_Btn = NewButton("Open_Btn", new Rectangle(10, 370, 80, 30), this.Open_Btn_Click);
-            this.Play_Btn = NewButton("Play_Btn", new Rectangle(98, 370, 66, 30), this.Play_Btn_Click);
-            this.Pause_Btn = NewButton("Pause_Btn", new Rectangle(98, 370, 66, 30), this.Pause_Btn_Click);
+            this.Open_Btn = Parts.Button("Open_Btn", new Rectangle(10, 370, 80, 30), this.Open_Btn_Click);
+            this.Play_Btn = Parts.Button("Play_Btn", new Rectangle(98, 370, 66, 30), this.Play_Btn_Click);
+            this.Pause_Btn = Parts.Button("Pause_Btn", new Rectangle(98, 370, 66, 30), this.Pause_Btn_Click);
             this.Pause_Btn.Visible = false;
-            this.About_Btn = NewButton("About_Btn", new Rectangle(370, 370, 80, 30), this.About_Btn_Click);
-            this.Next_Btn = NewButton("Next_Btn", new Rectangle(460, 370, 90, 30), this.Next_Btn_Click);
-            this.Min_Btn = NewButton("Min_Btn", new Rectangle(476, 8, 32, 22), this.Min_Btn_Click);
-            this.Exit_Btn = NewButton("Exit_Btn", new Rectangle(514, 8, 36, 22), this.Exit_Btn_Click);
+            this.About_Btn = Parts.Button("About_Btn", new Rectangle(370, 370, 80, 30), this.About_Btn_Click);
+            this.Next_Btn = Parts.Button("Next_Btn", new Rectangle(460, 370, 90, 30), this.Next_Btn_Click);
+            this.Min_Btn = Parts.Button("Min_Btn", new Rectangle(476, 8, 32, 22), this.Min_Btn_Click);
+            this.Exit_Btn = Parts.Button("Exit_Btn", new Rectangle(514, 8, 36, 22), this.Exit_Btn_Click);
             base.Controls.AddRange(new Control[] { this.Title_Label, this.flashPreview, this.FlashName_Label, this.Open_Btn,
                 this.Play_Btn, this.Pause_Btn, this.About_Btn, this.Next_Btn, this.Min_Btn, this.Exit_Btn });
             base.ClientSize = new Size(560, 410);

@@ -25,12 +25,20 @@ namespace Profile
             MaximizeBox = MinimizeBox = false;
             imageList1 = new ImageList();
             stateImages = new ImageList();
-            foreach (ButtonState s in new[] { ButtonState.Normal, ButtonState.Checked, ButtonState.Checked | ButtonState.Inactive })
+            for (int i = 0; i < 3; i++)
             {
                 Bitmap box = new Bitmap(16, 16);
                 using (Graphics g = Graphics.FromImage(box))
                 {
-                    ControlPaint.DrawCheckBox(g, new Rectangle(1, 1, 14, 14), s | ButtonState.Flat);
+                    Rectangle r = new Rectangle(1, 1, 14, 14);
+                    if (i == 2)
+                    {
+                        ControlPaint.DrawMixedCheckBox(g, r, ButtonState.Checked | ButtonState.Flat);
+                    }
+                    else
+                    {
+                        ControlPaint.DrawCheckBox(g, r, (i == 1 ? ButtonState.Checked : ButtonState.Normal) | ButtonState.Flat);
+                    }
                 }
                 stateImages.Images.Add(box);
             }
@@ -79,6 +87,10 @@ namespace Profile
 
         private void treeView1_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
+            if (treeView1.HitTest(e.Location).Location == TreeViewHitTestLocations.PlusMinus)
+            {
+                return;
+            }
             if (e.Node.Parent != null)
             {
                 e.Node.Checked = !e.Node.Checked;
