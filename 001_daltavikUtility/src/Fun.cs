@@ -87,6 +87,7 @@ namespace daltavik.Utility
         /// </summary>
         public void SetRangFrm(Form frm)
         {
+            MonoFrame.Attach(frm);
             XmlElement form = FormNode(Path.Combine(SkinFolder, "Skin.xml"), frm);
             if (form == null)
             {
