@@ -40,11 +40,6 @@ namespace AxShockwaveFlashObjects
             Invalidate();
         }
 
-        public bool IsPlaying()
-        {
-            return playing;
-        }
-
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -30,6 +30,16 @@ namespace daltavik.Tests
         }
 
         [Fact]
+        public void RightClickSendsNothingWithoutTheSkinTool()
+        {
+            client.About about = new client.About();
+            Dialogs.Call(about, "c_MouseDown", about, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Right, 1, 2, 2, 0));
+            Dialogs.Call(about, "From_MouseDown", about, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Right, 1, 2, 2, 0));
+            Assert.Equal(IntPtr.Zero, WindowsSendMessage.FindWindow(null, "SetSkinMainFrm"));
+            about.Dispose();
+        }
+
+        [Fact]
         public void SwfHeaderOfPlainFile()
         {
             swfinfo info = swfinfo.FromFile(SwfFiles.Write(false, 550, 400, 24, 0, 120));
