@@ -39,8 +39,8 @@ namespace ProFile.Controls
             // Profilesform therefore does not move the host or the click handler to a new form.
             this.Profilesform = new ProfilesForm(this);
             this.Profilesform.SubClick += new ProfilesForm.SubClickDel(Profilesform_SubClick);
-            // The popup is sized from the form when it is created, so later size changes on the
-            // form do not resize the popup.
+            // The popup is sized from the form when it is created; ShowE gives it the form's
+            // current size each time it opens.
             CreateHost(_ProfilesForm);
         }
         ToolStripControlHost _controlHost;
