@@ -82,6 +82,25 @@ namespace daltavik.Tests
         }
 
         [Fact]
+        public void ScrollbarKeepsValueInRangeAndReportsClicks()
+        {
+            Profile.CustomControls.CustomScrollbar bar = new Profile.CustomControls.CustomScrollbar();
+            bar.Size = new System.Drawing.Size(15, 200);
+            bar.Maximum = 100;
+            bar.LargeChange = 10;
+            bar.Value = 200;
+            Assert.Equal(91, bar.Value);
+            bar.Value = 0;
+            int reported = 0;
+            bar.MouseCaptureChanged += delegate { reported = bar.Value; };
+            Dialogs.Call(bar, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 7, 150, 0));
+            Dialogs.Call(bar, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 7, 150, 0));
+            Assert.Equal(10, reported);
+            Dialogs.Call(bar, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 7, 5, 0));
+            Assert.Equal(9, bar.Value);
+        }
+
+        [Fact]
         public void DeviceListScrollsOneRowAtATimeWithinItsItems()
         {
             ProfilesForm menu = new ProFiles().Profilesform;
