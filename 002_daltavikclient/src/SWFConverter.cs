@@ -183,11 +183,8 @@ namespace daltavik.client
 
         private void Scoll_timer_Tick(object sender, EventArgs e)
         {
-            if (ParamLists.IsFlash && this.Visible && this.WindowState == FormWindowState.Normal)
-            {
-                this.objFlashMsg.Location = new Point(this.Right, this.Top);
-                this.objFlashMsg.Visible = true;
-            }
+            this.objFlashMsg.Location = new Point(this.Right, this.Top);
+            this.objFlashMsg.Visible = ParamLists.IsFlash && this.Visible && this.WindowState == FormWindowState.Normal;
         }
 
         private void SWFConverter_MouseDown(object sender, MouseEventArgs e)
