@@ -200,6 +200,27 @@ namespace daltavik.Tests
         }
 
         [Fact]
+        public void ConvertParamForAudioOnlyPreset()
+        {
+            XSwfConvert.SwfConvertOpts o = Convert(() =>
+            {
+                ParamLists.isPicture = false;
+                ParamLists.videodisable = 1;
+                ParamLists.Format = "mp3";
+                ParamLists.ExtName = "mp3";
+                ParamLists.AudioEncoder = "libmp3lame";
+                ParamLists.AudioChannel = "2";
+                ParamLists.AudioSampleRate = "44100";
+                ParamLists.AudioBitRate = "192000";
+            });
+            Assert.Equal(1, o.video_disable);
+            Assert.True(string.IsNullOrEmpty(o.vcodec));
+            Assert.Equal(2, o.audio_channels);
+            Assert.Equal(192000, o.audio_bitrate);
+            Assert.EndsWith(".mp3", o.outfile);
+        }
+
+        [Fact]
         public void ConvertParamForGifPreset()
         {
             XSwfConvert.SwfConvertOpts o = Convert(() =>

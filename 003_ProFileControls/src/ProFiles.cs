@@ -34,6 +34,7 @@ namespace ProFile.Controls
         {
             Padding = System.Windows.Forms.Padding.Empty;
             Margin = System.Windows.Forms.Padding.Empty;
+            // The inner form is laid out for the default font, not the larger menu font.
             Font = Control.DefaultFont;
             // The inner form is created here and never replaced by this class. The setter of
             // Profilesform therefore does not move the host or the click handler to a new form.
