@@ -12,8 +12,13 @@ namespace daltavik.Utility
     internal class MonoFrame : IWindowTarget
     {
         private const int WM_NCPAINT = 0x0085;
+        private const BindingFlags Any = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         private static readonly Type xplatUI = Type.GetType("Mono.Runtime") == null ? null
             : typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+        private static readonly MethodInfo paintStart = xplatUI == null ? null : xplatUI.GetMethod("PaintEventStart", Any, null,
+            new[] { typeof(Message).MakeByRefType(), typeof(IntPtr), typeof(bool) }, null);
+        private static readonly MethodInfo paintEnd = xplatUI == null ? null : xplatUI.GetMethod("PaintEventEnd", Any, null,
+            new[] { typeof(Message).MakeByRefType(), typeof(IntPtr), typeof(bool), typeof(PaintEventArgs) }, null);
         private readonly IWindowTarget inner;
 
         private MonoFrame(IWindowTarget inner)
@@ -39,12 +44,9 @@ namespace daltavik.Utility
             inner.OnMessage(ref m);
             if (m.Msg == WM_NCPAINT)
             {
-                const BindingFlags any = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-                Type msg = typeof(Message).MakeByRefType();
                 object[] args = { m, m.HWnd, false };
-                object pe = xplatUI.GetMethod("PaintEventStart", any, null, new[] { msg, typeof(IntPtr), typeof(bool) }, null).Invoke(null, args);
-                xplatUI.GetMethod("PaintEventEnd", any, null, new[] { msg, typeof(IntPtr), typeof(bool), typeof(PaintEventArgs) }, null)
-                    .Invoke(null, new object[] { args[0], m.HWnd, false, pe });
+                object pe = paintStart.Invoke(null, args);
+                paintEnd.Invoke(null, new object[] { args[0], m.HWnd, false, pe });
             }
         }
     }
