@@ -149,7 +149,41 @@ namespace daltavik.Tests
             Assert.IsType<Regist>(seen[0]);
             Assert.IsType<Converter>(seen.Last());
             Assert.DoesNotContain(seen, f => f is ShowMessage);
+
+            // A picture size edited under Custom does not outlive a return to Original.
+            Choose(option, 141);
+            ComboBox size = Dialogs.Field<ComboBox>(option, "cbPictureSize");
+            size.SelectedIndex = 1;
+            Dialogs.Field<NumericUpDown>(option, "txtPictureWidth").Text = "64";
+            size.SelectedIndex = 0;
+            Dialogs.CloseAll(() => Dialogs.Call(option, "Next_Btn_Click", option, EventArgs.Empty), windows);
+            Assert.Equal(550, ParamLists.PicWidth);
             option.Dispose();
+        }
+
+        [Fact]
+        public void ShowMsgShowsTheButtonsItIsAskedFor()
+        {
+            List<string> shown = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is ShowMsg && f.Visible)
+                    {
+                        timer.Stop();
+                        shown.AddRange(new[] { "YesBtn", "NoBtn", "OkBtn", "CancelBtn" }.Where(n => Dialogs.Field<Control>(f, n).Visible));
+                        f.BeginInvoke((Action)(() => Dialogs.Call(f, "NoBtn_Click", f, EventArgs.Empty)));
+                    }
+                }
+            };
+            timer.Start();
+            DialogResult result = ShowMsg.Show("Information", "Save the changes?", ShowMsg.PicType.question, MessageBoxButtons.YesNoCancel);
+            timer.Dispose();
+            Assert.Equal(new[] { "YesBtn", "NoBtn", "CancelBtn" }, shown.ToArray());
+            Assert.Equal(DialogResult.No, result);
         }
 
         private static XSwfConvert.SwfConvertOpts Convert(Action set)

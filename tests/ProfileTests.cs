@@ -124,6 +124,17 @@ namespace daltavik.Tests
             Dialogs.Call(menu, "DevicePanItemLoct", 0);
             Assert.Equal(-2 * 26, devices.Controls[0].Top);
             Assert.True(down.Enabled);
+
+            // The wheel over the device list, with the menu away from its host's corner.
+            Form host = new Form();
+            host.Size = new System.Drawing.Size(800, 600);
+            menu.Location = new System.Drawing.Point(150, 120);
+            host.Controls.Add(menu);
+            host.Show();
+            Dialogs.Call(menu, "FormSample_MouseWheel", menu, new MouseEventArgs(MouseButtons.None, 0, devices.Left + 5, devices.Top + 5, 120));
+            Assert.Equal(0, devices.Controls[0].Top);
+            Assert.False(up.Enabled);
+            host.Dispose();
         }
     }
 }

@@ -522,9 +522,11 @@ namespace daltavik.client
 			flashStatus = new FlashStatus();
 			IntPtr flashStatusPtr;
 			// The status struct is copied to unmanaged memory and the pointer is passed by ref.
-			// The native call may replace it or set it to zero, hence the check.
+			// The native call may replace it or set it to zero, hence the check; the memory
+			// allocated here is freed at the end of the tick.
 			int flashStatusSize = Marshal.SizeOf(typeof(FlashStatus));
-			flashStatusPtr = Marshal.AllocHGlobal(flashStatusSize);
+			IntPtr flashStatusBuffer = Marshal.AllocHGlobal(flashStatusSize);
+			flashStatusPtr = flashStatusBuffer;
 			Marshal.StructureToPtr(flashStatus, flashStatusPtr, true);
 			NativeMethods.flashplayer_get_status(ref flashStatusPtr);
 			if (flashStatusPtr != IntPtr.Zero)
@@ -540,6 +542,7 @@ namespace daltavik.client
 					Duration_Lable.Text = "Duration: " + ParamLists.returnFullTimes(NativeMethods.flashplayer_get_convert_time() / 1000);
 				}
 			}
+			Marshal.FreeHGlobal(flashStatusBuffer);
 		}
 		
 		private void Converter_ClientSizeChanged(object sender, EventArgs e)
@@ -595,6 +598,7 @@ namespace daltavik.client
 			GraphicsPath path = new GraphicsPath();
 			path.AddPolygon(points);
 			this.Region = new Region(path);
+			path.Dispose();
             #endregion
 			// Every size change recentres the form on the primary screen's working area.
 			this.Location = new Point((Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2, (Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2);
@@ -650,6 +654,7 @@ namespace daltavik.client
 			g.DrawImage(bmpT, rectT, new Rectangle(0, 0, bmpT.Width, bmpT.Height), GraphicsUnit.Pixel);
 			gT.Dispose();
 			bmpT.Dispose();
+			ferroBrush.Dispose();
 			g.DrawImage(leftButtom, 0, this.Height - leftButtom.Height, leftButtom.Width, leftButtom.Height);
 			g.DrawImage(rightButtom, this.Width - leftButtom.Width, this.Height - rightButtom.Height, rightButtom.Width, rightButtom.Height);
 			//因要变化背景大小，必需用Bitmap重绘。否则背景图用平铺形式
@@ -662,6 +667,11 @@ namespace daltavik.client
 			g.DrawImage(bmpB, rectB, new Rectangle(0, 0, bmpB.Width, bmpB.Height), GraphicsUnit.Pixel);
 			gB.Dispose();
 			bmpB.Dispose();
+			bottomBrush.Dispose();
+			foreach (Image image in new Image[] { leftTop, rightTop, top, leftButtom, rightButtom, buttom, _left, _right })
+			{
+				image.Dispose();
+			}
 		}
 		
 		private void PlayBtn_Click(object sender, EventArgs e)
@@ -802,9 +812,7 @@ namespace daltavik.client
 						Directory.CreateDirectory(convPath);
 					}
 					ParamLists.ConverterPathEX = convPath;
-					// "hh" is the 12-hour clock with no AM/PM marker, so two runs twelve hours
-					// apart on the same day get the same name.
-					FlashConvert.outfile = convPath + ParamLists.FlashName + "_" + DateTime.Now.ToString("yyyy-MM-dd-hh-mm-ss") + "." + ParamLists.ExtName;
+					FlashConvert.outfile = convPath + ParamLists.FlashName + "_" + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss") + "." + ParamLists.ExtName;
 					if (ParamLists.videodisable == 0)
 					{
 						if (ParamLists.VideoResolution == "Smart-Fit")
@@ -912,12 +920,12 @@ namespace daltavik.client
 							Directory.CreateDirectory(gifpath);
 						}
 						ParamLists.ConverterPathEX = gifpath;
-						FlashConvert.outfile = gifpath + Path.GetFileNameWithoutExtension(ParamLists.FlashFileName) + "_" + DateTime.Now.ToString("yyyy-MM-dd-hh-mm-ss") + "." + ParamLists.PicFormat;
+						FlashConvert.outfile = gifpath + Path.GetFileNameWithoutExtension(ParamLists.FlashFileName) + "_" + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss") + "." + ParamLists.PicFormat;
 					}
 					else
 					{
 						FlashConvert.format = "image2";
-						string imagepath = ParamLists.ConvertPath + "image\\" + Path.GetFileNameWithoutExtension(ParamLists.FlashFileName) + "_" + DateTime.Now.ToString("yyyy-MM-dd-hh-mm-ss");
+						string imagepath = ParamLists.ConvertPath + "image\\" + Path.GetFileNameWithoutExtension(ParamLists.FlashFileName) + "_" + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
 						if (!Directory.Exists(imagepath))
 						{
 							Directory.CreateDirectory(imagepath);

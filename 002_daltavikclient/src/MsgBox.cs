@@ -17,7 +17,9 @@ namespace daltavik.client
             // ShowDialog blocks until the window closes, so isYES is read only after the user has
             // answered.
             sMsg.ShowDialog();
-            return sMsg.isYES;
+            bool isYES = sMsg.isYES;
+            sMsg.Dispose();
+            return isYES;
         }
 
        
@@ -33,7 +35,9 @@ namespace daltavik.client
             sMsg.MessageButton = sType;
             sMsg.ShowDialog();
             // Returns whatever MsgResult holds once the modal window closes.
-            return sMsg.MsgResult;
+            String result = sMsg.MsgResult;
+            sMsg.Dispose();
+            return result;
         }
 
     }

@@ -258,7 +258,7 @@ namespace daltavik.client
                             
 
                             this.ProfileMsg_Pic.Image = objImageIcon;
-                            this.ProfileMsg_Lable.Text = item.Name + "(*." + item.Format + ")";
+                            this.ProfileMsg_Lable.Text = item.Name + "(*." + item.ExtName + ")";
 
                             // videodisable starts at 0 for each preset, and ShowProfileConfirmInfo
                             // sets it to 1 if any video list is empty.
@@ -420,13 +420,13 @@ namespace daltavik.client
                 Regist objRegist = new Regist();
                 objRegist.isLoad = true;
                 objRegist.ShowDialog();
-
+                objRegist.Dispose();
             }
 
-            // Picture size always comes from the up-down boxes, whichever cbPictureSize entry is
-            // selected.
-            ParamLists.PicWidth = Convert.ToInt32(this.txtPictureWidth.Text);
-            ParamLists.PicHeight = Convert.ToInt32(this.txtPictureHeight.Text);
+            // Picture size comes from the up-down boxes under Custom and from the SWF under
+            // Original.
+            ParamLists.PicWidth = Convert.ToInt32(cbPictureSize.Text == "Original" ? ParamLists.swfInfo.FrameXmax.ToString() : this.txtPictureWidth.Text);
+            ParamLists.PicHeight = Convert.ToInt32(cbPictureSize.Text == "Original" ? ParamLists.swfInfo.FrameYmax.ToString() : this.txtPictureHeight.Text);
 
             this.Hide();
             this.Opacity = 0;
@@ -435,6 +435,7 @@ namespace daltavik.client
             frmConverter.objFrequency = this.objFrequency;
             // ShowDialog blocks this handler until the conversion form closes.
             frmConverter.ShowDialog();
+            frmConverter.Dispose();
         }
 
         /// <summary>
@@ -1326,9 +1327,8 @@ namespace daltavik.client
                 this.proFiles1.Profilesform.ItesClear();
                 proFiles1.AddProMain();
                 proFiles1.AddSub();
-
-                cust.Dispose();
             }
+            cust.Dispose();
         }
 
         //显示配置信息

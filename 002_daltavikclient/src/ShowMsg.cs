@@ -72,15 +72,14 @@ namespace daltavik.client
         {
             set
             {
-                // Other values change no flag; on a fresh dialog all four stay false and no button
-                // appears.
+                // Other values change no flag: the dialog has no Abort, Retry or Ignore button.
                 switch (value)
                 {
                     case MessageBoxButtons.OK: ShowOK = true; ShowCanel = false; ShowNO = false; ShowYes = false; break;
                     case MessageBoxButtons.OKCancel: ShowOK = true; ShowCanel = true; ShowNO = false; ShowYes = false; break;
                     case MessageBoxButtons.YesNo: ShowYes = true; ShowNO = true; ShowOK = false; ShowCanel = false; break;
-                    case MessageBoxButtons.AbortRetryIgnore:
-                    case MessageBoxButtons.YesNoCancel: break;
+                    case MessageBoxButtons.AbortRetryIgnore: break;
+                    case MessageBoxButtons.YesNoCancel: ShowYes = true; ShowNO = true; ShowOK = false; ShowCanel = true; break;
                 }
             }
         }
@@ -241,7 +240,9 @@ namespace daltavik.client
             showmsgfrm.ckb_messageNextShow.Checked = IsChecked;
             showmsgfrm.ShowDialog();
             IsChecked = showmsgfrm.ckb_messageNextShow.Checked;
-            return showmsgfrm.DialogResult;
+            System.Windows.Forms.DialogResult result = showmsgfrm.DialogResult;
+            showmsgfrm.Dispose();
+            return result;
         }
         private void StartTimer_Tick(object sender, EventArgs e)
         {

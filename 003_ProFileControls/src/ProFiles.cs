@@ -187,7 +187,7 @@ namespace ProFile.Controls
                 xmldoc.XmlResolver = null;
                 xmldoc.Load(xmlPath);
                 XmlNode root = xmldoc.SelectSingleNode("Group");
-                XmlNodeList RootNodelist = root.ChildNodes;//得到root结点下的所有子节点
+                XmlNodeList RootNodelist = root.SelectNodes("*");//得到root结点下的所有子元素
                 for (int i = 0; i < RootNodelist.Count; i++)//遍历root结点下的所有子节点
                 {
                     XmlElement xe = (XmlElement)RootNodelist.Item(i);
@@ -220,19 +220,23 @@ namespace ProFile.Controls
 
         /// <summary>
         /// Every file in the folder is parsed as one profile. A file that is not XML, or that has
-        /// no Profile root, throws and stops the whole load.
+        /// no Profile root, throws and stops the whole load. A missing folder leaves the list empty.
         /// </summary>
         private void ReadAddSub()
         {
             string fPath = ProSubXMLPath;
             int Linum = 0;
+            if (!Directory.Exists(fPath))
+            {
+                return;
+            }
             foreach (string f in Directory.GetFiles(fPath))
             {
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.XmlResolver = null;
                 xmldoc.Load(f);
                 XmlNode root = xmldoc.SelectSingleNode("Profile");
-                XmlNodeList nodes = root.ChildNodes;
+                XmlNodeList nodes = root.SelectNodes("*");
                 ProfilesForm.ProfileIcon temp = new ProfilesForm.ProfileIcon();
 
                 foreach (XmlElement xe in nodes)
@@ -241,7 +245,7 @@ namespace ProFile.Controls
                     string content = xe.LocalName;
                     if (content == "Main")
                     {
-                        XmlNodeList subnodes = xe.ChildNodes;
+                        XmlNodeList subnodes = xe.SelectNodes("*");
                         foreach (XmlNode subnode in subnodes)
                         {
                             XmlElement item = (XmlElement)subnode;
@@ -285,7 +289,7 @@ namespace ProFile.Controls
                     if (content == "Config")
                     {
                         temp.CusConfigList = new List<ProfilesForm.TagConfigItem>();
-                        XmlNodeList subnodes = xe.ChildNodes;
+                        XmlNodeList subnodes = xe.SelectNodes("*");
                         GetConfig(temp.CusConfigList, subnodes);
                     }
                 }
@@ -310,7 +314,7 @@ namespace ProFile.Controls
                 item.displayType = xmlelement.GetAttribute("displayType").ToString();
                 item.valueType = xmlelement.GetAttribute("valueType").ToString();
 
-                XmlNodeList subList = xmlelement.ChildNodes;
+                XmlNodeList subList = xmlelement.SelectNodes("*");
                 string valuelist = string.Empty;
                 string itemlist = string.Empty;
 
@@ -420,11 +424,10 @@ namespace ProFile.Controls
                 Rectangle irect = MenuIconsList[PorFileTemp.icon];
                 Bitmap img = Profile.ImageHelper.getImageFromImageFile(MenuIconsImage, irect.X, irect.Y, irect.Width, irect.Height);
                 ct.imageList1.Images.Add(PorFileTemp.id.ToString(), img);
-                // The image index id - 1 matches the image just added only when group ids run 1,
-                // 2, 3 in list order.
-                TreeNode tn = ct.treeView1.Nodes.Add(PorFileTemp.id.ToString(), PorFileTemp.title, PorFileTemp.id - 1);
+                // The node takes the image added under its group id.
+                TreeNode tn = ct.treeView1.Nodes.Add(PorFileTemp.id.ToString(), PorFileTemp.title, PorFileTemp.id.ToString());
                 tn.Tag = PorFileTemp;
-                tn.SelectedImageIndex = PorFileTemp.id - 1;
+                tn.SelectedImageKey = PorFileTemp.id.ToString();
                 tn.StateImageIndex = 0;
                 foreach (ProfilesForm.ProfileIcon PorFileSubTemp in this.FileSubRList(PorFileTemp.id))
                 {
@@ -487,8 +490,8 @@ namespace ProFile.Controls
                 Profilesform.ItesClear();
                 AddProMain();
                 AddSub();
-                ct.Dispose();
             }
+            ct.Dispose();
         }
         #endregion
 

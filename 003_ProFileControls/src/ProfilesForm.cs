@@ -292,6 +292,8 @@ namespace ProFile.Controls
                 // label ends 4 pixels above the section bottom.
                 e.Graphics.DrawImage(bb, new Point((LeftWidth - FHeight) / 2, ItemsHeight * FormatCount - FWeight - 4));
             }
+            sb.Dispose();
+            bb.Dispose();
             sb = new SolidBrush(DeviceBackColor);
             Rac = new Rectangle(0, ItemsHeight * _FormatCount, LeftWidth, ItemsHeight * DeviceCount + 1);
             e.Graphics.FillRectangle(sb, Rac);
@@ -300,12 +302,16 @@ namespace ProFile.Controls
             {
                 e.Graphics.DrawImage(bb, new Point((LeftWidth - FHeight) / 2, ItemsHeight * (_FormatCount + DeviceCount) - FWeight - 4));
             }
+            sb.Dispose();
+            bb.Dispose();
 
             sb = new SolidBrush(_BottomBackColor);
             // Fills everything below the device rows, starting one pixel under them, across the
             // 162-pixel left area.
             Rac = new Rectangle(0, ItemsHeight * _FormatCount + ItemsHeight * DeviceCount + 1, 162, ItemsHeight * DeviceCount + ItemsHeight * _FormatCount);
             e.Graphics.FillRectangle(sb, Rac);
+            sb.Dispose();
+            sp.Dispose();
         }
         /// <summary>
         /// Draws text rotated 270° so it reads bottom to top. The bitmap is square, width × width,
@@ -319,6 +325,7 @@ namespace ProFile.Controls
             SizeF FSize = g.MeasureString(p, drawFont);
             FWeight = (int)FSize.Width;
             FHeight = (int)FSize.Height;
+            g.Dispose();
             Bitmap bitmap = new Bitmap((int)FSize.Width, (int)FSize.Width);//创建内存位图，作为画板
             Graphics textGraphics = Graphics.FromImage(bitmap);//创建画板画布
             textGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
@@ -326,10 +333,13 @@ namespace ProFile.Controls
             textGraphics.TranslateTransform((int)FSize.Width / 2, (int)FSize.Width / 2);//移动原点（画布旋转中心点）
             textGraphics.RotateTransform(270);
             textGraphics.TranslateTransform(-(int)FSize.Width / 2, -(int)FSize.Width / 2);//移动原点到原点
+            drawBrush.Dispose();
             drawBrush = new SolidBrush(Color.White);//创建画笔对象
             textGraphics.DrawString(p, drawFont, drawBrush, new PointF(0, 0));//在画板的中心点开始画，起点为(0,0)
             textGraphics.ResetTransform();//重置画布
             textGraphics.Dispose();
+            drawBrush.Dispose();
+            drawFont.Dispose();
             return bitmap;
         }
         private void xuImageButton1_Click(object sender, EventArgs e)
@@ -466,7 +476,10 @@ namespace ProFile.Controls
                 // is already on the bottom row. DeviceItemLoct is then taken from the Tag of
                 // whichever item lands at Top 0, so items must stay at multiples of ItemsHeight.
                 if (DeviceItemCount <= _DeviceCount || DeviceItemLoct == DeviceItemCount - _DeviceCount)
+                {
+                    this.ResumeLayout(false);
                     return;
+                }
                 for (int i = DeviceItemCount - 1; i >= 0; i--)
                 {
                     // DevicePan.Controls is indexed by position, so the panel must hold only the
@@ -482,7 +495,10 @@ namespace ProFile.Controls
             else
             {
                 if (DeviceItemLoct == 0)
+                {
+                    this.ResumeLayout(false);
                     return;
+                }
                 for (int i = 0; i < DeviceItemCount; i++)
                 {
                     ItemPanel IP = (ItemPanel)DevicePan.Controls[i];
@@ -517,7 +533,6 @@ namespace ProFile.Controls
             // The wheel position is converted to screen coordinates so it can be tested against
             // the device panel and later compared with pointer moves in Ip_MouseMove.
             mousePoint = new Point(e.X, e.Y);
-            mousePoint.Offset(this.Location.X, this.Location.Y);
             mousePoint = this.PointToScreen(mousePoint);
             if (DevicePan.RectangleToScreen(DevicePan.DisplayRectangle).Contains(mousePoint))
             {
@@ -525,7 +540,10 @@ namespace ProFile.Controls
                 if (e.Delta < 0)//向上，数据向下移
                 {
                     if (DeviceItemCount <= _DeviceCount || DeviceItemLoct == DeviceItemCount - _DeviceCount)
+                    {
+                        this.ResumeLayout(false);
                         return;
+                    }
                     // Marks a wheel scroll so timer1_Tick does not switch the profile list to
                     // whatever item slid under the pointer; the flag clears on the next pointer
                     // move.
@@ -564,7 +582,10 @@ namespace ProFile.Controls
                 else
                 {
                     if (DeviceItemLoct == 0)
+                    {
+                        this.ResumeLayout(false);
                         return;
+                    }
                     IsMouseWheel = true;
                     // Same clamp upward: with the top item at index 2, move 2 rows (52 pixels) so
                     // index 0 lands at Top 0.
@@ -781,7 +802,7 @@ namespace ProFile.Controls
                 ISP.MouseDown += new MouseEventHandler(Isp_MouseDown);
                 ISP.MouseUp += new MouseEventHandler(Isp_MouseUp);
                 ISP.MouseHover += new EventHandler(SubPan_MouseHover);
-                SubTip.SetToolTip(ISP, "adsvedfd");
+                SubTip.SetToolTip(ISP, e.Description);
                 if ((int)ISP.Tag == OldSubTag)
                 {
                     ISP.SubState = SubState.PitchOn;
