@@ -172,48 +172,48 @@ namespace daltavik.client
                 {
                     if (point.Y <= 8)
                     {
-                        m.Result = (IntPtr)13L;
+                        m.Result = (IntPtr)Win32.HTTOPLEFT;
                     }
                     else if (point.Y > (base.Height - 8))
                     {
-                        m.Result = (IntPtr)0x10L;
+                        m.Result = (IntPtr)Win32.HTBOTTOMLEFT;
                     }
                     else
                     {
-                        m.Result = (IntPtr)10L;
+                        m.Result = (IntPtr)Win32.HTLEFT;
                     }
                 }
                 else if (point.X >= (base.Width - 8))
                 {
                     if (point.Y <= 8)
                     {
-                        m.Result = (IntPtr)14L;
+                        m.Result = (IntPtr)Win32.HTTOPRIGHT;
                     }
                     else if (point.Y >= (base.Height - 8))
                     {
-                        m.Result = (IntPtr)0x11L;
+                        m.Result = (IntPtr)Win32.HTBOTTOMRIGHT;
                     }
                     else
                     {
-                        m.Result = (IntPtr)11L;
+                        m.Result = (IntPtr)Win32.HTRIGHT;
                     }
                 }
                 else if (point.Y <= 8)
                 {
-                    m.Result = (IntPtr)12L;
+                    m.Result = (IntPtr)Win32.HTTOP;
                 }
                 else if (point.Y >= (base.Height - 8))
                 {
-                    m.Result = (IntPtr)15L;
+                    m.Result = (IntPtr)Win32.HTBOTTOM;
                 }
                 else
                 {
-                    m.Result = (IntPtr)2L;
+                    m.Result = (IntPtr)Win32.HTCAPTION;
                 }
             }
             else
             {
-                m.Result = (IntPtr)2L;
+                m.Result = (IntPtr)Win32.HTCAPTION;
             }
         }
 

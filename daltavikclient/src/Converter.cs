@@ -361,50 +361,50 @@ namespace daltavik.client
 				{
 					if (pos.Y <= 8)
 					{
-						m.Result = new IntPtr(13); // HTTOPLEFT 上左边
+						m.Result = new IntPtr(Win32.HTTOPLEFT); // 上左边
 					}
 					else if ((pos.Y > (this.Height - 8)) || (pos.Y > (this.Height - 5)))
 					{
-						m.Result = new IntPtr(16); // HTBOTTOMLEFT	下左边
+						m.Result = new IntPtr(Win32.HTBOTTOMLEFT); // 下左边
 					}
 					else
 					{
-						m.Result = new IntPtr(10); // HTLEFT	左边
+						m.Result = new IntPtr(Win32.HTLEFT); // 左边
 					}
 				}
 				else if (pos.X >= (this.Width - 8))
 				{
 					if (pos.Y <= 8)
 					{
-						m.Result = new IntPtr(14); //	HTTOPRIGHT	上右边
+						m.Result = new IntPtr(Win32.HTTOPRIGHT); // 上右边
 					}
 					else if (pos.Y >= (this.Height - 8))
 					{
-						m.Result = new IntPtr(17); //	HTBOTTOMRIGHT	下右边
+						m.Result = new IntPtr(Win32.HTBOTTOMRIGHT); // 下右边
 					}
 					else
 					{
-						m.Result = new IntPtr(11); // HTRIGHT	右边
+						m.Result = new IntPtr(Win32.HTRIGHT); // 右边
 					}
 				}
 				else if (pos.Y <= 8)
 				{
-					m.Result = new IntPtr(12); //	HTTOP	上边
+					m.Result = new IntPtr(Win32.HTTOP); // 上边
 				}
 				else if (pos.Y >= (this.Height - 8))
 				{
-					m.Result = new IntPtr(15); //	HTBOTTOM	下边
+					m.Result = new IntPtr(Win32.HTBOTTOM); // 下边
 				}
 				else
 				{
 					// Everything inside the border counts as caption, so dragging anywhere on the
 					// form's own surface moves the window.
-					m.Result = new IntPtr(2); //	HTCAPTION	标题栏
+					m.Result = new IntPtr(Win32.HTCAPTION); // 标题栏
 				}
 			}
 			else
 			{
-				m.Result = new IntPtr(2); //	HTCAPTION	标题栏
+				m.Result = new IntPtr(Win32.HTCAPTION); // 标题栏
 			}
 		}
 		
