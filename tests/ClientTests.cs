@@ -91,8 +91,8 @@ namespace daltavik.Tests
             SWFConverter main = new SWFConverter();
             main.OpenFlash(SwfFiles.Write(false, 550, 400, 24, 0, 120));
             Option option = new Option();
-            option.objFrequency = main;
-            Dialogs.Call(option, "FrequencyVideo_Shown", option, EventArgs.Empty);
+            option.objSWFConverter = main;
+            Dialogs.Call(option, "Option_Shown", option, EventArgs.Empty);
             return option;
         }
 
@@ -195,7 +195,7 @@ namespace daltavik.Tests
             ParamLists.videodisable = 0;
             set();
             Converter converter = new Converter();
-            converter.objFrequency = main;
+            converter.objSWFConverter = main;
             List<Form> seen = Dialogs.CloseAll(() => Dialogs.Call(converter, "ConvertParam"), typeof(ShowMessage));
             Assert.Empty(seen);
             Assert.True(main.IsStop);

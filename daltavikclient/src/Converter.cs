@@ -33,7 +33,7 @@ namespace daltavik.client
 		
 		public Option objOption;
 		
-		public SWFConverter objFrequency;
+		public SWFConverter objSWFConverter;
 		
 		private bool IsMoveMouseDown = false;
 		
@@ -168,7 +168,7 @@ namespace daltavik.client
 			}
 			else
 			{
-				// objOption and objFrequency are public fields that the caller must set before
+				// objOption and objSWFConverter are public fields that the caller must set before
 				// this form can exit.
 				NativeMethods.flashplayer_release();
 				// 未进行转换操作，点击右上角的退出按钮，动画退出
@@ -176,7 +176,7 @@ namespace daltavik.client
 				this.Opacity = 0.0;
 				objOption.timerOpacity.Start();//设置下一窗口显示动画
 				objOption.Show();
-				objFrequency.isNewBack = true;
+				objSWFConverter.isNewBack = true;
 			}
 		}
 		
@@ -309,12 +309,12 @@ namespace daltavik.client
 						MessageDialog.Show("Information", "Conversion is completed!", 4);
 						this.Close();
 						this.Dispose();
-						this.objFrequency.Visible = true;
-						this.objFrequency.Scoll_timer.Start();
-						this.objFrequency.isNewConvert = true;
-						this.objFrequency.Show();
-						this.objFrequency.objFlashMsg.Show();
-						this.objFrequency.isEnble();
+						this.objSWFConverter.Visible = true;
+						this.objSWFConverter.Scoll_timer.Start();
+						this.objSWFConverter.isNewConvert = true;
+						this.objSWFConverter.Show();
+						this.objSWFConverter.objFlashMsg.Show();
+						this.objSWFConverter.isEnble();
 					}
 					else
 					{
@@ -323,12 +323,12 @@ namespace daltavik.client
 						this.pictureBox1.Visible = true;
 						this.Close();
 						this.Dispose();
-						this.objFrequency.Visible = true;
-						this.objFrequency.isNewConvert = true;
-						this.objFrequency.Scoll_timer.Start();
-						this.objFrequency.Show();
-						this.objFrequency.objFlashMsg.Show();
-						this.objFrequency.isEnble();
+						this.objSWFConverter.Visible = true;
+						this.objSWFConverter.isNewConvert = true;
+						this.objSWFConverter.Scoll_timer.Start();
+						this.objSWFConverter.Show();
+						this.objSWFConverter.objFlashMsg.Show();
+						this.objSWFConverter.isEnble();
 						this.progressBar.CurrentSecond = 0;
 					}
 					return;
@@ -416,12 +416,12 @@ namespace daltavik.client
 			this.pictureBox1.Visible = true;
 			this.Close();
 			this.Dispose();
-			this.objFrequency.Visible = true;
-			this.objFrequency.isNewConvert = true;
-			this.objFrequency.Scoll_timer.Start();
-			this.objFrequency.Show();
-			this.objFrequency.objFlashMsg.Show();
-			this.objFrequency.isEnble();
+			this.objSWFConverter.Visible = true;
+			this.objSWFConverter.isNewConvert = true;
+			this.objSWFConverter.Scoll_timer.Start();
+			this.objSWFConverter.Show();
+			this.objSWFConverter.objFlashMsg.Show();
+			this.objSWFConverter.isEnble();
 			this.progressBar.CurrentSecond = 0;
 		}
 		
@@ -950,7 +950,7 @@ namespace daltavik.client
 				Marshal.StructureToPtr(ParamLists.flashplayerParams, flashplayerParamsPtr, true);
 				// The previous player instance is released before SwfConvert starts a new one.
 				NativeMethods.flashplayer_release();
-				this.objFrequency.IsStop = true;
+				this.objSWFConverter.IsStop = true;
 				// These two settings are forced to mono, overriding whatever channel count the
 				// branches above set.
 				if ((this.FlashConvert.acodec == "libopencore_amrnb") || (this.FlashConvert.format == "3g2"))

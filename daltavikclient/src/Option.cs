@@ -25,7 +25,7 @@ namespace daltavik.client
     
 
         #region 变量声明
-        public SWFConverter objFrequency;//定义频道页面
+        public SWFConverter objSWFConverter;//定义主窗口
         private List<UtilityHelper.tagProfile> lProfile = new List<UtilityHelper.tagProfile>();
         private Dictionary<string, Rectangle> dicImageIcon = new Dictionary<string, Rectangle>();//定义imageicon图片
         private Dictionary<string, Rectangle> dicImageIconList = new Dictionary<string, Rectangle>();//定义imageicon图片
@@ -197,21 +197,21 @@ namespace daltavik.client
         //关闭按钮
         private void Exit_Btn_Click(object sender, EventArgs e)
         {
-            // Opacity drops to 0 before the page switch. objFrequency must be set by whoever opens
+            // Opacity drops to 0 before the page switch. objSWFConverter must be set by whoever opens
             // this form, as it is used here without a check.
             this.Opacity = 0;
 
-            objFrequency.Scoll_timer.Start();
-            this.objFrequency.objOption.Hide();
-            this.objFrequency.Visible = true;
-            this.objFrequency.Play_Btn.Visible = true;
-            this.objFrequency.Pause_Btn.Visible = false;
+            objSWFConverter.Scoll_timer.Start();
+            this.objSWFConverter.objOption.Hide();
+            this.objSWFConverter.Visible = true;
+            this.objSWFConverter.Play_Btn.Visible = true;
+            this.objSWFConverter.Pause_Btn.Visible = false;
 
-            this.objFrequency.Play_Btn.Enabled = true;
-            this.objFrequency.objFlashMsg.Visible = true;
-            if (objFrequency.isNewBack == true)
+            this.objSWFConverter.Play_Btn.Enabled = true;
+            this.objSWFConverter.objFlashMsg.Visible = true;
+            if (objSWFConverter.isNewBack == true)
             {
-                objFrequency.isEnble();
+                objSWFConverter.isEnble();
             }       
         }
 
@@ -221,7 +221,7 @@ namespace daltavik.client
         #region 窗体
 
         //窗体显示事件
-        private void FrequencyVideo_Shown(object sender, EventArgs e)
+        private void Option_Shown(object sender, EventArgs e)
         {
             // One-time setup of the preset control, after which the preset with Id 120 becomes the
             // starting one.
@@ -351,17 +351,17 @@ namespace daltavik.client
         {
             // Same return path as Exit_Btn_Click.
             this.Opacity = 0;
-            objFrequency.Scoll_timer.Start();  
-            this.objFrequency.objOption.Hide();
-            this.objFrequency.Visible = true;
-            this.objFrequency.Play_Btn.Visible = true;
-            this.objFrequency.Pause_Btn.Visible = false;
+            objSWFConverter.Scoll_timer.Start();  
+            this.objSWFConverter.objOption.Hide();
+            this.objSWFConverter.Visible = true;
+            this.objSWFConverter.Play_Btn.Visible = true;
+            this.objSWFConverter.Pause_Btn.Visible = false;
 
-            this.objFrequency.Play_Btn.Enabled = true;
-            this.objFrequency.objFlashMsg.Visible = true;
-            if (objFrequency.isNewBack == true)
+            this.objSWFConverter.Play_Btn.Enabled = true;
+            this.objSWFConverter.objFlashMsg.Visible = true;
+            if (objSWFConverter.isNewBack == true)
             {
-                objFrequency.isEnble();
+                objSWFConverter.isEnble();
 
             }
         }
@@ -432,7 +432,7 @@ namespace daltavik.client
             this.Opacity = 0;
             Converter frmConverter = new Converter();
             frmConverter.objOption = this;
-            frmConverter.objFrequency = this.objFrequency;
+            frmConverter.objSWFConverter = this.objSWFConverter;
             // ShowDialog blocks this handler until the conversion form closes.
             frmConverter.ShowDialog();
             frmConverter.Dispose();
@@ -2460,7 +2460,7 @@ namespace daltavik.client
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Option";
             this.Load += new System.EventHandler(this.Option_Load);
-            this.Shown += new System.EventHandler(this.FrequencyVideo_Shown);
+            this.Shown += new System.EventHandler(this.Option_Shown);
             this.gbAudioSetting.ResumeLayout(false);
             this.gbAudioSetting.PerformLayout();
             this.gbVideoSettings.ResumeLayout(false);

@@ -11,8 +11,8 @@ namespace daltavik.client
     using XSwfPlayerforWin;
 
     /// <summary>
-    /// The main window (objFrequency for Option and Converter): opens a SWF, shows its properties
-    /// in FlashMsg beside itself, previews it, and hands on to Option with Next.
+    /// The main window (objSWFConverter for Option and Converter): opens a SWF, shows its
+    /// properties in FlashMsg beside itself, previews it, and hands on to Option with Next.
     /// </summary>
     public class SWFConverter : Form
     {
@@ -156,7 +156,7 @@ namespace daltavik.client
             if (this.objOption == null)
             {
                 this.objOption = new Option();
-                this.objOption.objFrequency = this;
+                this.objOption.objSWFConverter = this;
             }
             this.Scoll_timer.Stop();
             this.objFlashMsg.Hide();
