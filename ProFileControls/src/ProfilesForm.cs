@@ -278,29 +278,29 @@ namespace ProFile.Controls
             // Divider between format rows and device rows, at 26 × FormatCount.
             e.Graphics.DrawLine(sp, new Point(LeftWidth, ItemsHeight * _FormatCount), new Point(161, ItemsHeight * _FormatCount));
             Brush sb;
-            int FWeight = 0;
+            int FWidth = 0;
             int FHeight = 0;
             Rectangle Rac = new Rectangle(0, 0, LeftWidth, ItemsHeight * _FormatCount);
             sb = new SolidBrush(FormatBackColor);
             e.Graphics.FillRectangle(sb, Rac);
-            Bitmap bb = (Bitmap)GetFBmp("Format", ref FWeight, ref FHeight);
+            Bitmap bb = (Bitmap)GetFBmp("Format", ref FWidth, ref FHeight);
             // The rotated label is drawn only when its text length (the measured width) fits in
             // the strip height.
-            if (FWeight <= Rac.Height)
+            if (FWidth <= Rac.Height)
             {
                 // FHeight is the rotated label's thickness, so (22 − FHeight) / 2 centers it; the
                 // label ends 4 pixels above the section bottom.
-                e.Graphics.DrawImage(bb, new Point((LeftWidth - FHeight) / 2, ItemsHeight * FormatCount - FWeight - 4));
+                e.Graphics.DrawImage(bb, new Point((LeftWidth - FHeight) / 2, ItemsHeight * FormatCount - FWidth - 4));
             }
             sb.Dispose();
             bb.Dispose();
             sb = new SolidBrush(DeviceBackColor);
             Rac = new Rectangle(0, ItemsHeight * _FormatCount, LeftWidth, ItemsHeight * DeviceCount + 1);
             e.Graphics.FillRectangle(sb, Rac);
-            bb = (Bitmap)GetFBmp("Device", ref FWeight, ref FHeight);
-            if (FWeight <= Rac.Height)
+            bb = (Bitmap)GetFBmp("Device", ref FWidth, ref FHeight);
+            if (FWidth <= Rac.Height)
             {
-                e.Graphics.DrawImage(bb, new Point((LeftWidth - FHeight) / 2, ItemsHeight * (_FormatCount + DeviceCount) - FWeight - 4));
+                e.Graphics.DrawImage(bb, new Point((LeftWidth - FHeight) / 2, ItemsHeight * (_FormatCount + DeviceCount) - FWidth - 4));
             }
             sb.Dispose();
             bb.Dispose();
@@ -315,15 +315,15 @@ namespace ProFile.Controls
         }
         /// <summary>
         /// Draws text rotated 270° so it reads bottom to top. The bitmap is square, width × width,
-        /// so the turned text still fits. FWeight and FHeight return the unrotated measured size.
+        /// so the turned text still fits. FWidth and FHeight return the unrotated measured size.
         /// </summary>
-        private Image GetFBmp(string p, ref int FWeight, ref int FHeight)
+        private Image GetFBmp(string p, ref int FWidth, ref int FHeight)
         {
             Graphics g = this.CreateGraphics();
             Font drawFont = new Font("Microsoft Sans Serif", 10, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(134)));
             Brush drawBrush = new SolidBrush(Color.White);
             SizeF FSize = g.MeasureString(p, drawFont);
-            FWeight = (int)FSize.Width;
+            FWidth = (int)FSize.Width;
             FHeight = (int)FSize.Height;
             g.Dispose();
             Bitmap bitmap = new Bitmap((int)FSize.Width, (int)FSize.Width);//创建内存位图，作为画板

@@ -172,45 +172,45 @@ namespace daltavik.Utility
         /// </summary>
         public static string returnFullTimes(int theSecond)
         {
-            int Otheseconds = 0;
-            int Othepoints = 0;
-            int Othepoint = 0;
+            int hours = 0;
+            int minutes = 0;
+            int seconds = 0;
             string theHour;
             string theMinute;
             string theSec;
             // Hours; the remainder after removing them goes to minutes and then seconds.
-            Otheseconds = (int)Math.Floor((double)theSecond / 3600);
-            if (Otheseconds > 0)
+            hours = (int)Math.Floor((double)theSecond / 3600);
+            if (hours > 0)
             {
-                Othepoints = (int)Math.Floor((double)(theSecond - Otheseconds * 3600) / 60);
+                minutes = (int)Math.Floor((double)(theSecond - hours * 3600) / 60);
                 // When the minutes are zero, subtracting them changes nothing. Both branches give
                 // the same seconds value.
-                if (Othepoints > 0)
+                if (minutes > 0)
                 {
-                    Othepoint = theSecond - (Otheseconds * 3600) - (Othepoints * 60);
+                    seconds = theSecond - (hours * 3600) - (minutes * 60);
                 }
                 else
                 {
-                    Othepoint = theSecond - (Otheseconds * 3600);
+                    seconds = theSecond - (hours * 3600);
                 }
             }
             else
             {
-                Othepoints = (int)Math.Floor((double)theSecond / 60);
-                if (Othepoints > 0)
+                minutes = (int)Math.Floor((double)theSecond / 60);
+                if (minutes > 0)
                 {
-                    Othepoint = theSecond - (Othepoints * 60);
+                    seconds = theSecond - (minutes * 60);
                 }
                 else
                 {
-                    Othepoint = theSecond;
+                    seconds = theSecond;
                 }
 
             }
             // Pads only to two digits; values of 10 or more are used as they are.
-            theHour = Otheseconds < 10 ? "0" + Otheseconds.ToString() : Otheseconds.ToString();
-            theMinute = Othepoints < 10 ? "0" + Othepoints.ToString() : Othepoints.ToString();
-            theSec = Othepoint < 10 ? "0" + Othepoint.ToString() : Othepoint.ToString();
+            theHour = hours < 10 ? "0" + hours.ToString() : hours.ToString();
+            theMinute = minutes < 10 ? "0" + minutes.ToString() : minutes.ToString();
+            theSec = seconds < 10 ? "0" + seconds.ToString() : seconds.ToString();
             return theHour + ":" + theMinute + ":" + theSec;
         }
 
