@@ -195,15 +195,15 @@ namespace ProFile.Controls
                     if (content == "Item")
                     {
                         PorFileMenu PorFileTemp = new PorFileMenu();
-                        PorFileTemp.title = xe.GetAttribute("title").ToString();
-                        PorFileTemp.icon = xe.GetAttribute("icon").ToString();
-                        PorFileTemp.Class = xe.GetAttribute("type").ToString();
+                        PorFileTemp.title = xe.GetAttribute("title");
+                        PorFileTemp.icon = xe.GetAttribute("icon");
+                        PorFileTemp.Class = xe.GetAttribute("type");
                         // Missing or non-numeric sort or id attributes throw a FormatException. It
                         // is rethrown to IniPro, which stops the remaining loading steps.
-                        PorFileTemp.sort = Convert.ToInt32(xe.GetAttribute("sort").ToString());
-                        PorFileTemp.id = Convert.ToInt32(xe.GetAttribute("id").ToString());
-                        PorFileTemp.BackColor = xe.GetAttribute("BackColor").ToString();
-                        PorFileTemp.FontColor = xe.GetAttribute("FontColor").ToString();
+                        PorFileTemp.sort = Convert.ToInt32(xe.GetAttribute("sort"));
+                        PorFileTemp.id = Convert.ToInt32(xe.GetAttribute("id"));
+                        PorFileTemp.BackColor = xe.GetAttribute("BackColor");
+                        PorFileTemp.FontColor = xe.GetAttribute("FontColor");
                         // Only groups whose icon exists in the menu sheet are kept. This is why
                         // AddProMain and CustBtn_Click can index MenuIconsList without checking
                         // for the key.
@@ -306,13 +306,13 @@ namespace ProFile.Controls
             {
                 XmlElement xmlelement = (XmlElement)xmlNode;
                 ProfilesForm.TagConfigItem item = new ProfilesForm.TagConfigItem();
-                item.name = xmlelement.GetAttribute("name").ToString();
-                item.group = xmlelement.GetAttribute("group").ToString();
+                item.name = xmlelement.GetAttribute("name");
+                item.group = xmlelement.GetAttribute("group");
                 // GetAttribute returns an empty string for a missing attribute, and
                 // Convert.ToInt32 throws on that. Every config element therefore needs readyOnly.
                 item.readyOnly = System.Convert.ToInt32(xmlelement.GetAttribute("readyOnly"));
-                item.displayType = xmlelement.GetAttribute("displayType").ToString();
-                item.valueType = xmlelement.GetAttribute("valueType").ToString();
+                item.displayType = xmlelement.GetAttribute("displayType");
+                item.valueType = xmlelement.GetAttribute("valueType");
 
                 XmlNodeList subList = xmlelement.SelectNodes("*");
                 string valuelist = string.Empty;

@@ -79,7 +79,7 @@ namespace daltavik.client
 				objFun.SetRangFrm(this);
 				ElementObject objElement = new ElementObject();
 				objElement.CurrLangStr = "en_us";
-				objElement.ActiveFrm = (Form)this;
+				objElement.ActiveFrm = this;
 				objFun.ChangLang(this, "");
 				this.FlashPlayer_Panel.Visible = true;
 				this.FlashPlayer_Panel.Size = new Size(546, 307);
@@ -103,13 +103,13 @@ namespace daltavik.client
                         // Scales the panel size by the ratio of the default form to the default
                         // panel (548x425 around 546x307). For example, a 1280x720 crop gives a
                         // 1284x996 form. The multiplication happens before the integer division.
-                        this.Width = (int)ParamLists.flashplayerParams.crop_width * 548 / 546;
-                        this.Height = (int)ParamLists.flashplayerParams.crop_height * 425 / 307;
+                        this.Width = ParamLists.flashplayerParams.crop_width * 548 / 546;
+                        this.Height = ParamLists.flashplayerParams.crop_height * 425 / 307;
                     }
                     else if (ParamLists.VideoResolution == "Custom")
                     {
-                        this.Width = (int)ParamLists.VideoResolution_custom_w * 548 / 546;
-                        this.Height = (int)ParamLists.VideoResolution_custom_h * 425 / 307;
+                        this.Width = ParamLists.VideoResolution_custom_w * 548 / 546;
+                        this.Height = ParamLists.VideoResolution_custom_h * 425 / 307;
                     }
                     else
                     {
@@ -138,7 +138,7 @@ namespace daltavik.client
 				this.Max_Btn.ButtonState = "Change";
 				ElementObject objElement = new ElementObject();
 				objElement.IsChange = true;
-				objElement.ActiveFrm = (Form)this;
+				objElement.ActiveFrm = this;
 				objElement.SetConSkinProChange(this.Max_Btn);
 				this.WindowState = FormWindowState.Maximized;
 			}
@@ -147,7 +147,7 @@ namespace daltavik.client
 				this.Max_Btn.ButtonState = "Normal";
 				ElementObject objElement = new ElementObject();
 				objElement.IsChange = true;
-				objElement.ActiveFrm = (Form)this;
+				objElement.ActiveFrm = this;
 				objElement.SetConSkinProChange(this.Max_Btn);
 				this.WindowState = FormWindowState.Normal;
 			}
@@ -212,8 +212,7 @@ namespace daltavik.client
 				string strType = sender.GetType().Name;
 				string strName = string.Empty;
 				Fun.getControlInfo(strType, sender, ref strName);
-				WindowsSendMessage.TAGWINDOWSMESSAGE tm;
-				tm = new WindowsSendMessage.TAGWINDOWSMESSAGE();
+				WindowsSendMessage.TAGWINDOWSMESSAGE tm = new WindowsSendMessage.TAGWINDOWSMESSAGE();
 				tm.ControlName = strName;
 				tm.ControlType = strType;
 				tm.FormName = this.Text;
@@ -228,8 +227,7 @@ namespace daltavik.client
 		{
 			if (e.Button == MouseButtons.Right)
 			{
-				WindowsSendMessage.TAGWINDOWSMESSAGE tm;
-				tm = new WindowsSendMessage.TAGWINDOWSMESSAGE();
+				WindowsSendMessage.TAGWINDOWSMESSAGE tm = new WindowsSendMessage.TAGWINDOWSMESSAGE();
 				tm.ControlName = null;
 				tm.ControlType = null;
 				tm.FormName = this.Text;
@@ -270,17 +268,15 @@ namespace daltavik.client
 					objFun.SetRangFrm(this);
 					ElementObject objElement = new ElementObject();
 					objElement.CurrLangStr = "en_us";
-					objElement.ActiveFrm = (Form)this;
+					objElement.ActiveFrm = this;
 					objFun.ChangLang(this, "");
 					return;
 
 				// 最小化时隐藏，还原时渐显
 				case WM_SIZE:
-					IntPtr wParam = m.WParam;
-					int iReturn = wParam.ToInt32();
 					// A wParam of 1 is SIZE_MINIMIZED. Any other size change starts the one-shot
 					// fade-in timer. This message is not passed on to base.
-					if (iReturn == 1)
+					if (m.WParam.ToInt32() == 1)
 					{
 						this.Opacity = 0;
 					}
@@ -451,7 +447,7 @@ namespace daltavik.client
 				// The progress bar counts frames, not seconds. VideoSecond takes the frame count,
 				// the timer feeds it lFrameNum, and the seek handler passes its value to
 				// goto_frame.
-				this.progressBar.VideoSecond = Convert.ToInt32(ParamLists.swfInfo.FrameCount);
+				this.progressBar.VideoSecond = ParamLists.swfInfo.FrameCount;
 				this.Progress_Timer.Start();
 			}
 			catch (Exception e)
@@ -484,7 +480,7 @@ namespace daltavik.client
 				this.CheckFullView_Btn.ButtonState = "Change";
 				ElementObject objElement = new ElementObject();
 				objElement.IsChange = true;
-				objElement.ActiveFrm = (Form)this;
+				objElement.ActiveFrm = this;
 				objElement.SetConSkinProChange(this.CheckFullView_Btn);
 				this.isShowFullView = false;
 			}
@@ -493,7 +489,7 @@ namespace daltavik.client
 				this.CheckFullView_Btn.ButtonState = "Normal";
 				ElementObject objElement = new ElementObject();
 				objElement.IsChange = true;
-				objElement.ActiveFrm = (Form)this;
+				objElement.ActiveFrm = this;
 				objElement.SetConSkinProChange(this.CheckFullView_Btn);
 				this.isShowFullView = true;
 			}
@@ -518,8 +514,7 @@ namespace daltavik.client
 		
 		private void Progress_Timer_Tick(object sender, EventArgs e)
 		{
-			FlashStatus flashStatus;
-			flashStatus = new FlashStatus();
+			FlashStatus flashStatus = new FlashStatus();
 			IntPtr flashStatusPtr;
 			// The status struct is copied to unmanaged memory and the pointer is passed by ref.
 			// The native call may replace it or set it to zero, hence the check; the memory
@@ -531,9 +526,7 @@ namespace daltavik.client
 			NativeMethods.flashplayer_get_status(ref flashStatusPtr);
 			if (flashStatusPtr != IntPtr.Zero)
 			{
-				FlashStatus fsr;
-				fsr = new FlashStatus();
-				fsr = (FlashStatus)Marshal.PtrToStructure(flashStatusPtr, typeof(FlashStatus));
+				FlashStatus fsr = (FlashStatus)Marshal.PtrToStructure(flashStatusPtr, typeof(FlashStatus));
 				this.progressBar.CurrentSecond = fsr.lFrameNum;
 				if (this.isConverter)
 				{
@@ -593,8 +586,7 @@ namespace daltavik.client
 			linesList.Add(new Point(1, height - 3));
 			linesList.Add(new Point(1, height - 5));
 			linesList.Add(new Point(0, height - 5));
-			Point[] points;
-			points = linesList.ToArray();
+			Point[] points = linesList.ToArray();
 			GraphicsPath path = new GraphicsPath();
 			path.AddPolygon(points);
 			this.Region = new Region(path);
@@ -680,7 +672,7 @@ namespace daltavik.client
 			{
 				NativeMethods.flashplayer_resume();
 				this.pictureBox1.Visible = false;
-				this.progressBar.VideoSecond = Convert.ToInt32(ParamLists.swfInfo.FrameCount);
+				this.progressBar.VideoSecond = ParamLists.swfInfo.FrameCount;
 				this.Progress_Timer.Start();
 			}
 			else
@@ -796,7 +788,7 @@ namespace daltavik.client
 				}
 				if (!ParamLists.isPicture)
 				{
-					FlashConvert.cbSize = Convert.ToInt32(Marshal.SizeOf(typeof(XSwfConvert.SwfConvertOpts)));
+					FlashConvert.cbSize = Marshal.SizeOf(typeof(XSwfConvert.SwfConvertOpts));
 					FlashConvert.device = ParamLists.device;
 					FlashConvert.acodec = ParamLists.AudioEncoder;
 					FlashConvert.audio_bitrate = Convert.ToInt32(ParamLists.AudioBitRate);
@@ -820,8 +812,8 @@ namespace daltavik.client
                             if (ParamLists.flashplayerParams.crop_width == 0
                                 || ParamLists.flashplayerParams.crop_height == 0)
                             {
-                                FlashConvert.width = Convert.ToInt32(ParamLists.swfInfo.FrameXmax);
-                                FlashConvert.height = Convert.ToInt32(ParamLists.swfInfo.FrameYmax);
+                                FlashConvert.width = ParamLists.swfInfo.FrameXmax;
+                                FlashConvert.height = ParamLists.swfInfo.FrameYmax;
                             }
                             else
                             {
@@ -869,7 +861,7 @@ namespace daltavik.client
 							// fractional one falls back to 24000/1001.
 							if (ParamLists.swfInfo.FrameRateRemainder == 0)
 							{
-								FlashConvert.frame_den = Convert.ToInt32(ParamLists.swfInfo.FrameRate);
+								FlashConvert.frame_den = ParamLists.swfInfo.FrameRate;
 								FlashConvert.frame_num = 1;
 							}
 							else
@@ -900,7 +892,7 @@ namespace daltavik.client
 				}
 				else
 				{
-					FlashConvert.cbSize = Convert.ToInt32(Marshal.SizeOf(typeof(XSwfConvert.SwfConvertOpts)));
+					FlashConvert.cbSize = Marshal.SizeOf(typeof(XSwfConvert.SwfConvertOpts));
 					// Here the rate is PicFrameRate / 1001, not PicFrameRate / 1 as in the plain
 					// video branch.
 					FlashConvert.frame_den = Convert.ToInt32(ParamLists.PicFrameRate);

@@ -523,9 +523,7 @@ namespace daltavik.client
                 // wParam 1 is SIZE_MINIMIZED: the form goes fully transparent while minimized, and
                 // any other size change starts the one-shot timer that makes it opaque again.
                 case 0x0005://WM_SIZE
-                    IntPtr flag = m.WParam;
-                    int x = flag.ToInt32();
-                    if (x==1)
+                    if (m.WParam.ToInt32() == 1)
                     {
                         this.Opacity = 0;
                     }
@@ -969,8 +967,8 @@ namespace daltavik.client
                 txtPictureHeight.Visible = false;
                 txtPictureWidth.Visible = false;
                 lblFu.Visible = false;
-                ParamLists.PicWidth = Convert.ToInt32(ParamLists.swfInfo.FrameXmax);
-                ParamLists.PicHeight = Convert.ToInt32(ParamLists.swfInfo.FrameYmax);
+                ParamLists.PicWidth = ParamLists.swfInfo.FrameXmax;
+                ParamLists.PicHeight = ParamLists.swfInfo.FrameYmax;
             }
             else
             {
@@ -1101,8 +1099,8 @@ namespace daltavik.client
             txtPictureWidth.Minimum = ParamLists.minResolution_w_pic;
             txtPictureHeight.Minimum = ParamLists.minResolution_h_pic;
 
-            txtPictureWidth.Value = Convert.ToInt32(ParamLists.swfInfo.FrameXmax);
-            txtPictureHeight.Value = Convert.ToInt32(ParamLists.swfInfo.FrameYmax);
+            txtPictureWidth.Value = ParamLists.swfInfo.FrameXmax;
+            txtPictureHeight.Value = ParamLists.swfInfo.FrameYmax;
         }
 
         #region  预置选择

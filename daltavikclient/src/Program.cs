@@ -21,7 +21,6 @@ namespace daltavik.client
 
             // Optional file; when it is absent, CreateTime and Version keep their defaults.
             string UpDateListXmlPath = Application.StartupPath + @"\UpdateList.xml";
-            XmlDocument xmlDoc = new XmlDocument();
             if (File.Exists(UpDateListXmlPath))
             {
                 ParamLists.CreateTime = XmlHelper.Read(UpDateListXmlPath, "/AutoUpdater/Updater/LastUpdateTime", "");

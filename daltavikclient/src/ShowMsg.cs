@@ -265,9 +265,7 @@ namespace daltavik.client
                 // the fade.
                 case WM_SIZE:
                     {
-                        IntPtr wParam = m.WParam;
-                        int n = wParam.ToInt32();
-                        if (n == SIZE_RESTORED)
+                        if (m.WParam.ToInt32() == SIZE_RESTORED)
                         {
                             this.Opacity = 0;
                             this.StartTimer.Enabled = true;
