@@ -637,16 +637,16 @@ namespace daltavik.client
 			g.DrawImage(leftTop, 0, 0, leftTop.Width, leftTop.Height);
 			int rightTopPosX = this.Width - rightTop.Width;
 			g.DrawImage(rightTop, rightTopPosX, 0, rightTop.Width, rightTop.Height);
-			TextureBrush ferroBrush = new TextureBrush(top);
+			TextureBrush topBrush = new TextureBrush(top);
 			Rectangle rectT = new Rectangle(leftTop.Width, 0, this.Width - rightTop.Width
 						- leftTop.Width, top.Height);
 			Bitmap bmpT = new Bitmap(rectT.Width, rectT.Height);
 			Graphics gT = Graphics.FromImage(bmpT);
-			gT.FillRectangle(ferroBrush, new Rectangle(0, 0, bmpT.Width, bmpT.Height));
+			gT.FillRectangle(topBrush, new Rectangle(0, 0, bmpT.Width, bmpT.Height));
 			g.DrawImage(bmpT, rectT, new Rectangle(0, 0, bmpT.Width, bmpT.Height), GraphicsUnit.Pixel);
 			gT.Dispose();
 			bmpT.Dispose();
-			ferroBrush.Dispose();
+			topBrush.Dispose();
 			g.DrawImage(leftButtom, 0, this.Height - leftButtom.Height, leftButtom.Width, leftButtom.Height);
 			g.DrawImage(rightButtom, this.Width - leftButtom.Width, this.Height - rightButtom.Height, rightButtom.Width, rightButtom.Height);
 			//因要变化背景大小，必需用Bitmap重绘。否则背景图用平铺形式
