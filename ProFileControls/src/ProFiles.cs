@@ -225,7 +225,6 @@ namespace ProFile.Controls
         private void ReadAddSub()
         {
             string fPath = ProSubXMLPath;
-            int Linum = 0;
             if (!Directory.Exists(fPath))
             {
                 return;
@@ -269,9 +268,6 @@ namespace ProFile.Controls
                                     irect = ProfileIconsList[temp.Icon];
                                     temp.ItemRect = irect;
                                     temp.Image = Profile.ImageHelper.getImageFromImageFile(ProfileIconsImage, irect.X, irect.Y, irect.Width, irect.Height);
-                                    // Linum counts the profiles whose icon was found. Nothing in
-                                    // this class reads it.
-                                    Linum++;
                                 }
                             }
                             if (itemname == "Format")
@@ -511,7 +507,6 @@ namespace ProFile.Controls
         public void ShowE(Control control, Point position,  int SubTag = -1)
         {
             _control = control; 
-            Size size = control.Size;
             _ProfilesForm.OldSubTag = SubTag;
             _controlHost.Size = _ProfilesForm.Size;
             Show(control, position);

@@ -453,7 +453,6 @@ namespace ProFile.Controls
             ItemPanel p = (ItemPanel)sender;
             if (IsMouseWheel)
                 IsMouseWheel = false;
-            Point nwp = p.PointToScreen(new Point(e.X, e.Y));
 
             // Only an actual pointer move after a wheel scroll re-highlights the item under the
             // pointer; (-1, -1) means no wheel position is pending.
