@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Text;
 using daltavik.Utility;
-using System.Xml;
 using daltavik.Utility.RegistInfo;
 
 namespace daltavik.client
